@@ -1719,7 +1719,7 @@ namespace ObjecTEXT
                             CommonFuncs.WriteObjectToFileByPath(Folder, dr.Cells[0].Value.ToString()
                                                  , dr.Cells[1].Value.ToString(), (dr.Cells[10].Value as IList<string>).ToList<string>().ToArray(), true, !WriteAnyway);
                             CommonFuncs.WriteObjectToFileByPath(Folder2, dr.Cells[0].Value.ToString()
-                                                 , dr.Cells[1].Value.ToString(), (dr.Cells[10].Value as IList<string>).ToList<string>().ToArray(), false, !WriteAnyway);
+                                                 , dr.Cells[1].Value.ToString(), (dr.Cells[11].Value as IList<string>).ToList<string>().ToArray(), false, !WriteAnyway);
                             break;
 
                         case "D": //Deleted
