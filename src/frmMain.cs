@@ -814,6 +814,7 @@ namespace ObjecTEXT
             this.flpButtons.Controls.Add(this.btnMEN);
             this.flpButtons.Controls.Add(this.btnAll);
             this.flpButtons.Dock = DockStyle.Left;
+            this.flpButtons.FlowDirection = FlowDirection.TopDown;
             this.flpButtons.Location = new Point(0, 0);
             this.flpButtons.Name = "flpButtons";
             this.flpButtons.Padding = new Padding(5);
@@ -1389,7 +1390,7 @@ namespace ObjecTEXT
 
             // Make them all fit nicely ;-)
             foreach(DataGridViewColumn c in dgList.Columns)
-               c.Width = c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+               dgList.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
 
             GC.Collect(); // Kill 'em all #redoing...
             this.Text = Application.ProductName + "     " + OriginFile;
@@ -1429,7 +1430,7 @@ namespace ObjecTEXT
 
             // Make them all fit nicely ;-)
             foreach (DataGridViewColumn c in dgList.Columns)
-                c.Width = c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+                dgList.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
 
             GC.Collect(); // Kill 'em all #redoing...
             this.Text = Application.ProductName + "     " + OriginFile;
@@ -2591,7 +2592,7 @@ namespace ObjecTEXT
                 foreach (DataGridViewColumn c in dgList.Columns)
                 {
                     if (c.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
-                        c.Width = c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+                        dgList.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
                 }
             }
         }
