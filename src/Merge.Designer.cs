@@ -265,7 +265,7 @@ namespace ObjecTEXT
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Merge";
             this.Text = "Merge";
-            this.Shown += new System.EventHandler(this.Merge_Shown);
+            this.Load += new System.EventHandler(this.Merge_Shown);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
