@@ -1,0 +1,399 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ObjecTEXT.Tests
+{
+    /// <summary>
+    /// One test a job of ../shared/JOBS.md, through frmMain as the user drives it. Whatever ends
+    /// in a modal dialog (file and folder dialogs, message boxes, Find Text's question) is left
+    /// out: a test would wait there for a click.
+    /// </summary>
+    public class JobTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        static T OpenForm<T>(string title) where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single(f => f.Text == title);
+        }
+
+        static string[] Items(ListBox list)
+        {
+            return list.Items.Cast<string>().ToArray();
+        }
+
+        [Fact]
+        public void StartShowsMenusTypeButtonsInAColumnAndTheGridBesideThem()
+        {
+            using (var w = new MainWindow())
+            {
+                Assert.Equal(new[] { "&File", "&Edit", "&View", "&Tools" }, w.Get<MenuStrip>("menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
+                RadioButton table = w.Get<RadioButton>("btnTAB"), all = w.Get<RadioButton>("btnAll");
+                Assert.Equal(table.Left, all.Left);
+                Assert.True(all.Top > table.Top);
+                Panel gridPanel = w.Get<Panel>("panel2");
+                Assert.True(gridPanel.Left >= w.Get<FlowLayoutPanel>("flpButtons").Right && gridPanel.Width > 300);
+                Assert.All(new[] { "btnLoad", "btnView", "btnExport" }, b => Assert.True(w.Get<Button>(b).Visible));
+            }
+        }
+
+        [Fact]
+        public void LoadFillsARowPerObjectWithColumnsWideEnoughToRead()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+
+                Assert.Equal(3, w.Grid.Rows.Count);
+                DataGridViewRow table = w.Row("Table", 18);
+                Assert.Equal(new object[] { "Customer", true, "NAVW17.10", new DateTime(2014, 12, 1) }, new[] { 2, 3, 4, 5 }.Select(i => table.Cells[i].Value));
+                Assert.Equal(new TimeSpan(12, 0, 0), ((DateTime)table.Cells[6].Value).TimeOfDay);
+                Assert.Equal(false, w.Row("Page", 21).Cells[3].Value);
+
+                var shown = w.Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+                Assert.Equal(new[] { "Type", "ID", "Name", "Modified", "Version List", "Date", "Time" }, shown.Select(c => c.HeaderText));
+                Assert.All(shown.Skip(1), c => Assert.True(c.Width >= TextRenderer.MeasureText(c.HeaderText, w.Grid.Font).Width, c.HeaderText));
+                using (var bitmap = new Bitmap(w.Grid.Width, w.Grid.Height))
+                    w.Grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, w.Grid.Size));
+            }
+        }
+
+        [Fact]
+        public void AppendAndCompareSetsTheStateOfEachObjectAndTheStatusBar()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+
+                Assert.Equal(new[] { "C", "=", "N", "D" }, new[] { w.Row("Table", 18), w.Row("Page", 21), w.Row("Codeunit", 80), w.Row("Report", 111) }.Select(r => r.Cells[12].Value));
+                Assert.True(w.Grid.Columns[12].Visible);
+                w.Select("Table", 18);
+                Assert.Equal(" <> ", w.Get<ToolStripStatusLabel>("tstMerge").Text);
+                Assert.Equal(w.BaseFile, w.Get<ToolStripStatusLabel>("tstOFile").Text);
+                Assert.Equal(w.VersionFile, w.Get<ToolStripStatusLabel>("tstVFile").Text);
+                w.Select("Page", 21);
+                Assert.Equal(" = ", w.Get<ToolStripStatusLabel>("tstMerge").Text);
+                using (var bitmap = new Bitmap(w.Grid.Width, w.Grid.Height))
+                    w.Grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, w.Grid.Size));
+            }
+        }
+
+        [Fact]
+        public void TypeButtonsFilterTheGridAndKeepAMarkedOnlyFilter()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                w.Get<RadioButton>("btnPAG").PerformClick();
+                Assert.Equal(new[] { 21L }, w.Ids);
+
+                w.Get<RadioButton>("btnAll").PerformClick();
+                w.Select("Codeunit", 80);
+                w.Get<ToolStripMenuItem>("toggleToolStripMenuItem").PerformClick();
+                w.Get<ToolStripMenuItem>("markedOnlyToolStripMenuItem").PerformClick();
+                w.Get<RadioButton>("btnTAB").PerformClick();
+                Assert.Equal(0, w.Grid.Rows.Count);
+                w.Get<RadioButton>("btnCOD").PerformClick();
+                Assert.Equal(new[] { 80L }, w.Ids);
+            }
+        }
+
+        [Fact]
+        public void MarksFilterTheGridToMarkedRowsAndBack()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                w.Select("Page", 21);
+                w.Get<ToolStripMenuItem>("toggleToolStripMenuItem").PerformClick();
+                Assert.Equal(true, w.Row("Page", 21).Cells[9].Value);
+
+                w.Get<ToolStripMenuItem>("markedOnlyToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { 21L }, w.Ids);
+                w.Get<ToolStripMenuItem>("showAllToolStripMenuItem").PerformClick();
+                Assert.Equal(3, w.Grid.Rows.Count);
+
+                w.Select("Page", 21);
+                w.Get<ToolStripMenuItem>("toggleToolStripMenuItem").PerformClick();
+                Assert.Equal(false, w.Row("Page", 21).Cells[9].Value);
+            }
+        }
+
+        [Fact]
+        public void SelectAllSelectsEveryRow()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                w.Get<ToolStripMenuItem>("showAllToolStripMenuItem1").PerformClick();
+                Assert.Equal(3, w.Grid.SelectedRows.Count);
+            }
+        }
+
+        [Fact]
+        public void ViewOpensTheSourceOfAnUnchangedObject()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                w.Select("Page", 21);
+                w.Get<Button>("btnView").PerformClick();
+                Application.DoEvents();
+
+                SourceView view = OpenForm<SourceView>("Page 21 Customer Card");
+                Assert.Equal(File.ReadAllLines(w.BaseFile).Skip(17).Take(18), Field<TextBox>(view, "txtSource").Lines);
+            }
+        }
+
+        [Fact]
+        public void ViewOfAChangedObjectAlignsBothVersionsAndStepsThroughTheChanges()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                w.Select("Table", 18);
+                w.Get<Button>("btnView").PerformClick();
+                Application.DoEvents();
+
+                Merge merge = OpenForm<Merge>("Table 18 Customer");
+                ListBox left = Field<ListBox>(merge, "txtOSource"), right = Field<ListBox>(merge, "txtVSource");
+                string[] o = Items(left), v = Items(right);
+                Assert.Equal(o.Length, v.Length);
+                Assert.Equal("    { 3   ;   ;Search Name         ;Code50        }", o[13]);
+                Assert.Equal("    { 3   ;   ;Search Name         ;Code80        }", v[13]);
+                Assert.Equal("", o[14]);
+                Assert.Equal("    { 4   ;   ;Name 2              ;Text50        }", v[14]);
+                Assert.Equal(Enumerable.Range(0, o.Length).Where(i => i < 13 || i > 14).Select(i => o[i]), Enumerable.Range(0, v.Length).Where(i => i < 13 || i > 14).Select(i => v[i]));
+
+                // F7 and F8 search the focused pane.
+                left.Focus();
+                left.SelectedIndex = 2;
+                Invoke(merge, "mnuDown_Click", merge, EventArgs.Empty);
+                Assert.Equal(13, left.SelectedIndex);
+                left.ClearSelected();
+                left.SelectedIndex = 16;
+                Invoke(merge, "mnuUp_Click", merge, EventArgs.Empty);
+                Assert.Equal(14, left.SelectedIndex);
+
+                // A click near the left pane's right edge copies the left row across.
+                left.ClearSelected();
+                left.SelectedIndex = 13;
+                Invoke(merge, "txtOSource_MouseUp", left, new MouseEventArgs(MouseButtons.Left, 1, left.Width - 5, 10, 0));
+                Assert.Equal(o[13], right.Items[13]);
+            }
+        }
+
+        [Fact]
+        public void MergeWindowAlignsThePanesBeforeItsFirstPaint()
+        {
+            // Mono paints before the Shown event, and a paint reads both panes row for row.
+            var merge = new Merge();
+            merge.AssignSources("Table 18 Customer", new[] { "a", "b" }, new[] { "a", "x", "b" }, "base", "version");
+            int[] counts = null;
+            merge.Load += (sender, e) => counts = new[] { Field<ListBox>(merge, "txtOSource").Items.Count, Field<ListBox>(merge, "txtVSource").Items.Count };
+            merge.Show();
+            merge.Close();
+            Assert.Equal(new[] { 3, 3 }, counts);
+        }
+
+        [Fact]
+        public void CopyInTheMergeWindowPutsTheSelectedRowsOnTheClipboard()
+        {
+            var merge = new Merge();
+            merge.AssignSources("Table 18 Customer", new[] { "a", "b", "c" }, new[] { "a", "b", "c" }, "base", "version");
+            merge.Show();
+            Application.DoEvents();
+            ListBox left = Field<ListBox>(merge, "txtOSource");
+            left.SetSelected(0, true);
+            left.SetSelected(2, true);
+            Invoke(merge, "CopySelection", left);
+            Assert.Equal("a\r\nc\r\n", Clipboard.GetText());
+            merge.Close();
+        }
+
+        [Fact]
+        public void ToolsMergeStartsTheMergeToolWithBothVersions()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                string script = Path.Combine(w.Folder, "merge.sh");
+                File.WriteAllText(script, "#!/bin/sh\ncp \"$1\" \"$0.base\"\ncp \"$2\" \"$0.version\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+                Properties.Settings.Default.MergeToolCommand = script;
+                Properties.Settings.Default.MergeToolParams = "%1 %2";
+                Properties.Settings.Default.JoinBeforeMerge = false;
+
+                w.Select("Table", 18);
+                w.Get<ToolStripMenuItem>("externalMergeToolStripMenuItem").PerformClick();
+
+                for (int i = 0; i < 100 && !File.Exists(script + ".version"); i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(200);
+                Assert.Equal(w.Row("Table", 18).Cells[10].Value, File.ReadAllLines(script + ".base"));
+                Assert.Equal(w.Row("Table", 18).Cells[11].Value, File.ReadAllLines(script + ".version"));
+            }
+        }
+
+        [Fact]
+        public void SplitWritesAFilePerObjectAndLogsTheFilesItSkips()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                Properties.Settings.Default.SplitToOriginalFolder = true;
+                Properties.Settings.Default.OverwriteExisting = false;
+                Properties.Settings.Default.MSNaming = false;
+
+                w.Get<ToolStripMenuItem>("splitToolStripMenuItem").PerformClick();
+                Assert.Equal(w.Row("Table", 18).Cells[10].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18.TXT")));
+                Assert.True(File.Exists(Path.Combine(w.Folder, "Page21.TXT")) && File.Exists(Path.Combine(w.Folder, "Codeunit80.TXT")));
+                Assert.False(w.Get<ToolStripStatusLabel>("tsslWarning").Visible);
+
+                // Again into the same folder: the error log lists the three files left alone.
+                w.Get<ToolStripMenuItem>("splitToolStripMenuItem").PerformClick();
+                Assert.Equal("3 errors", w.Get<ToolStripStatusLabel>("tsslWarning").Text);
+                Assert.Contains("Page21.TXT already exist.", CommonFuncs.GetLog()[1]);
+            }
+        }
+
+        [Fact]
+        public void ExportToSeparateFilesNamesTheBaseAndVersionedTextApart()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                Properties.Settings.Default.UseSuffix = true;
+                Properties.Settings.Default.MSNaming = false;
+                DataGridViewRow row = w.Row("Table", 18);
+
+                CommonFuncs.WriteObjectToFileByPath(w.Folder, "Table", "18", (string[])row.Cells[10].Value, true, false);
+                CommonFuncs.WriteObjectToFileByPath(w.Folder, "Table", "18", (string[])row.Cells[11].Value, false, false);
+                Assert.Equal(row.Cells[10].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_base.TXT")));
+                Assert.Equal(row.Cells[11].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_version.TXT")));
+            }
+        }
+
+        [Fact]
+        public void FindingsSelectsTheLinesHoldingTheTextInAnyCase()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                DataTable found = w.Get<DataTable>("dtSelection");
+                DataRow page = w.Objects.Rows.Find(new object[] { "Page", 21 });
+                found.Rows.Add(new object[] { page[0], page[1], page[2], page[3], page[4], page[5], page[6], page[10] });
+
+                var findings = new Findings();
+                findings.AssignDT(found, "Find result - \"TABLE18\"", "TABLE18", false);
+                findings.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { 10 }, Field<ListBox>(findings, "lbSource").SelectedIndices.Cast<int>());
+                Assert.False(Field<DataGridView>(findings, "dgFindings").Columns["Source"].Visible);
+
+                findings.AssignDT(found, "Find result - \"TABLE18\"", "TABLE18", true);
+                Invoke(findings, "dgFindings_SelectionChanged", findings, EventArgs.Empty);
+                Assert.Empty(Field<ListBox>(findings, "lbSource").SelectedIndices);
+                findings.Close();
+            }
+        }
+
+        [Fact]
+        public void FindingsOfWhereUsedSelectsTheLinesFound()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Drop(w.BaseFile, false);
+                DataTable found = w.Get<DataTable>("dtSelection");
+                DataRow page = w.Objects.Rows.Find(new object[] { "Page", 21 });
+                found.Rows.Add(new object[] { page[0], page[1], page[2], page[3], page[4], page[5], page[6], page[10], new List<int> { 15, 10 } });
+
+                var findings = new Findings();
+                findings.AssignDT(found, "Table 18 Customer", "", false);
+                findings.Show();
+                Application.DoEvents();
+                ListBox lines = Field<ListBox>(findings, "lbSource");
+                Assert.Equal(new[] { 10, 15 }, lines.SelectedIndices.Cast<int>());
+                Assert.Equal(((string[])page[10]).Length, lines.Items.Count);
+                findings.Close();
+            }
+        }
+
+        [Fact]
+        public void OptionsSavesOnOkAndDropsChangesOnCancel()
+        {
+            using (var w = new MainWindow())
+            {
+                bool before = Properties.Settings.Default.MSNaming;
+                try
+                {
+                    var options = new Options();
+                    options.Show();
+                    Assert.Same(Properties.Settings.Default, Field<PropertyGrid>(options, "pgSettings").SelectedObject);
+                    Properties.Settings.Default.MSNaming = !before;
+                    Field<Button>(options, "btnOK").PerformClick();
+                    Properties.Settings.Default.Reload();
+                    Assert.Equal(!before, Properties.Settings.Default.MSNaming);
+                    Assert.Equal("%1 %2", Properties.Settings.Default.MergeToolParams);
+                    Assert.Equal(Color.PaleGreen, Properties.Settings.Default.NewTextColor);
+
+                    options = new Options();
+                    options.Show();
+                    Properties.Settings.Default.MSNaming = before;
+                    Field<Button>(options, "btnCancel").PerformClick();
+                    Assert.Equal(!before, Properties.Settings.Default.MSNaming);
+                }
+                finally
+                {
+                    Properties.Settings.Default.MSNaming = before;
+                    Properties.Settings.Default.Save();
+                }
+            }
+        }
+
+        [Fact]
+        public void ShowMoreColumnsAndCtrlPlusRefitTheGrid()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                ToolStripMenuItem more = w.Get<ToolStripMenuItem>("mnuShowColumns");
+                more.PerformClick();
+                Assert.True(w.Grid.Columns[13].Visible && w.Grid.Columns[14].Visible);
+
+                w.Grid.Columns[2].Width = 5;
+                w.Call("dgList_KeyUp", w.Grid, new KeyEventArgs(Keys.Control | Keys.Add));
+                Assert.True(w.Grid.Columns[2].Width >= TextRenderer.MeasureText("Customer Card", w.Grid.Font).Width);
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheMainWindow()
+        {
+            using (var w = new MainWindow())
+            {
+                w.Get<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
+                Application.DoEvents();
+                Assert.False(w.Form.Visible);
+            }
+        }
+    }
+}
