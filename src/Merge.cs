@@ -213,6 +213,23 @@ namespace ObjecTEXT
 
         private void btnOK_Click(object sender, EventArgs e) { Close(); }
 
+        /// <summary>
+        /// Mono does not route the shortcut keys of a ContextMenuStrip (F7, F8, Ctrl+C), so the
+        /// panes' menu is asked for them here; where the framework handles them, this is not reached.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            foreach (ToolStripMenuItem item in contextMenuStrip1.Items.OfType<ToolStripMenuItem>())
+            {
+                if (item.ShortcutKeys == keyData)
+                {
+                    item.PerformClick();
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void RebuildDiffList()
         {
         }

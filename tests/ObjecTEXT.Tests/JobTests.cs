@@ -186,11 +186,11 @@ namespace ObjecTEXT.Tests
                 // F7 and F8 search the focused pane.
                 left.Focus();
                 left.SelectedIndex = 2;
-                Invoke(merge, "mnuDown_Click", merge, EventArgs.Empty);
+                Invoke(merge, "ProcessCmdKey", new Message(), Keys.F8);
                 Assert.Equal(13, left.SelectedIndex);
                 left.ClearSelected();
                 left.SelectedIndex = 16;
-                Invoke(merge, "mnuUp_Click", merge, EventArgs.Empty);
+                Invoke(merge, "ProcessCmdKey", new Message(), Keys.F7);
                 Assert.Equal(14, left.SelectedIndex);
 
                 // A click near the left pane's right edge copies the left row across.
