@@ -2645,6 +2645,8 @@ namespace ObjecTEXT
 
         private void dgList_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono enters a row that Delete has already taken out of the table; it has no values.
+            if (dgList.Rows[e.RowIndex].DataBoundItem == null) return;
             // The merge sign is shown only when a row came from both files.
             tstMerge.Visible = (dgList.Rows[e.RowIndex].Cells[14].Value.ToString() != "" & dgList.Rows[e.RowIndex].Cells[13].Value.ToString() != "");
             tstMerge.Text = dgList.Rows[e.RowIndex].Cells[12].Value.ToString() == "=" ? " = " : " <> ";

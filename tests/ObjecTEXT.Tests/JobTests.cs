@@ -138,13 +138,19 @@ namespace ObjecTEXT.Tests
         }
 
         [Fact]
-        public void SelectAllSelectsEveryRow()
+        public void SelectAllSelectsEveryRowAndDeleteTakesTheCurrentOneOut()
         {
             using (var w = new MainWindow())
             {
-                w.Drop(w.BaseFile, false);
+                w.LoadAndCompare();
                 w.Get<ToolStripMenuItem>("showAllToolStripMenuItem1").PerformClick();
-                Assert.Equal(3, w.Grid.SelectedRows.Count);
+                Assert.Equal(4, w.Grid.SelectedRows.Count);
+
+                // What Delete does once its question is answered Yes.
+                w.Select("Codeunit", 80);
+                w.Objects.Rows.Remove(((DataRowView)w.Grid.CurrentRow.DataBoundItem).Row);
+                Application.DoEvents();
+                Assert.Equal(new[] { 18L, 21L, 111L }, w.Ids);
             }
         }
 
