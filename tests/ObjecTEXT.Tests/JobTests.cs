@@ -242,7 +242,7 @@ namespace ObjecTEXT.Tests
             {
                 w.LoadAndCompare();
                 string script = Path.Combine(w.Folder, "merge.sh");
-                File.WriteAllText(script, "#!/bin/sh\ncp \"$1\" \"$0.base\"\ncp \"$2\" \"$0.version\"\n");
+                File.WriteAllText(script, "#!/bin/sh\nmv \"$1\" \"$0.base\"\nmv \"$2\" \"$0.version\"\n");
                 System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
                 Properties.Settings.Default.MergeToolCommand = script;
                 Properties.Settings.Default.MergeToolParams = "%1 %2";

@@ -72,8 +72,12 @@ namespace ObjecTEXT.Tests
                 Properties.Settings.Default.BaseSuffix = "";
 
                 // Merge files fall back to "_base" when the suffix is empty.
-                Assert.Equal(Path.GetTempPath() + "TAB18_base.TXT", CommonFuncs.WriteObjectToFile("dd Table 18", new[] { "x" }, true));
-                Assert.EndsWith("_OT.TXT", CommonFuncs.WriteObjectToFile("join", new[] { "x" }, false));
+                string merged = CommonFuncs.WriteObjectToFile("dd Table 18", new[] { "x" }, true);
+                string joined = CommonFuncs.WriteObjectToFile("join", new[] { "x" }, false);
+                File.Delete(merged);
+                File.Delete(joined);
+                Assert.Equal(Path.GetTempPath() + "TAB18_base.TXT", merged);
+                Assert.EndsWith("_OT.TXT", joined);
 
                 // Export and Split leave the name bare when only the base file is loaded.
                 CommonFuncs.WriteObjectToFileByPath(folder, "Page", "21", new[] { "one" }, true, true);
