@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -20,16 +19,6 @@ namespace ObjecTEXT.Tests
     /// </summary>
     public class JobTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Invoke(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
         static T OpenForm<T>(string title) where T : Form
         {
             return Application.OpenForms.OfType<T>().Single(f => f.Text == title);
@@ -165,7 +154,7 @@ namespace ObjecTEXT.Tests
                 Application.DoEvents();
 
                 SourceView view = OpenForm<SourceView>("Page 21 Customer Card");
-                Assert.Equal(File.ReadAllLines(w.BaseFile).Skip(17).Take(18), Field<TextBox>(view, "txtSource").Lines);
+                Assert.Equal(File.ReadAllLines(w.BaseFile).Skip(17).Take(18), MainWindow.Field<TextBox>(view, "txtSource").Lines);
             }
         }
 
@@ -180,7 +169,7 @@ namespace ObjecTEXT.Tests
                 Application.DoEvents();
 
                 Merge merge = OpenForm<Merge>("Table 18 Customer");
-                ListBox left = Field<ListBox>(merge, "txtOSource"), right = Field<ListBox>(merge, "txtVSource");
+                ListBox left = MainWindow.Field<ListBox>(merge, "txtOSource"), right = MainWindow.Field<ListBox>(merge, "txtVSource");
                 string[] o = Items(left), v = Items(right);
                 Assert.Equal(o.Length, v.Length);
                 Assert.Equal("    { 3   ;   ;Search Name         ;Code50        }", o[13]);
@@ -192,17 +181,17 @@ namespace ObjecTEXT.Tests
                 // F7 and F8 search the focused pane.
                 left.Focus();
                 left.SelectedIndex = 2;
-                Invoke(merge, "ProcessCmdKey", new Message(), Keys.F8);
+                MainWindow.Invoke(merge, "ProcessCmdKey", new Message(), Keys.F8);
                 Assert.Equal(13, left.SelectedIndex);
                 left.ClearSelected();
                 left.SelectedIndex = 16;
-                Invoke(merge, "ProcessCmdKey", new Message(), Keys.F7);
+                MainWindow.Invoke(merge, "ProcessCmdKey", new Message(), Keys.F7);
                 Assert.Equal(14, left.SelectedIndex);
 
                 // A click near the left pane's right edge copies the left row across.
                 left.ClearSelected();
                 left.SelectedIndex = 13;
-                Invoke(merge, "txtOSource_MouseUp", left, new MouseEventArgs(MouseButtons.Left, 1, left.Width - 5, 10, 0));
+                MainWindow.Invoke(merge, "txtOSource_MouseUp", left, new MouseEventArgs(MouseButtons.Left, 1, left.Width - 5, 10, 0));
                 Assert.Equal(o[13], right.Items[13]);
             }
         }
@@ -214,7 +203,7 @@ namespace ObjecTEXT.Tests
             var merge = new Merge();
             merge.AssignSources("Table 18 Customer", new[] { "a", "b" }, new[] { "a", "x", "b" }, "base", "version");
             int[] counts = null;
-            merge.Load += (sender, e) => counts = new[] { Field<ListBox>(merge, "txtOSource").Items.Count, Field<ListBox>(merge, "txtVSource").Items.Count };
+            merge.Load += (sender, e) => counts = new[] { MainWindow.Field<ListBox>(merge, "txtOSource").Items.Count, MainWindow.Field<ListBox>(merge, "txtVSource").Items.Count };
             merge.Show();
             merge.Close();
             Assert.Equal(new[] { 3, 3 }, counts);
@@ -227,10 +216,10 @@ namespace ObjecTEXT.Tests
             merge.AssignSources("Table 18 Customer", new[] { "a", "b", "c" }, new[] { "a", "b", "c" }, "base", "version");
             merge.Show();
             Application.DoEvents();
-            ListBox left = Field<ListBox>(merge, "txtOSource");
+            ListBox left = MainWindow.Field<ListBox>(merge, "txtOSource");
             left.SetSelected(0, true);
             left.SetSelected(2, true);
-            Invoke(merge, "CopySelection", left);
+            MainWindow.Invoke(merge, "CopySelection", left);
             Assert.Equal("a\r\nc\r\n", Clipboard.GetText());
             merge.Close();
         }
@@ -312,12 +301,12 @@ namespace ObjecTEXT.Tests
                 findings.AssignDT(found, "Find result - \"TABLE18\"", "TABLE18", false);
                 findings.Show();
                 Application.DoEvents();
-                Assert.Equal(new[] { 10 }, Field<ListBox>(findings, "lbSource").SelectedIndices.Cast<int>());
-                Assert.False(Field<DataGridView>(findings, "dgFindings").Columns["Source"].Visible);
+                Assert.Equal(new[] { 10 }, MainWindow.Field<ListBox>(findings, "lbSource").SelectedIndices.Cast<int>());
+                Assert.False(MainWindow.Field<DataGridView>(findings, "dgFindings").Columns["Source"].Visible);
 
                 findings.AssignDT(found, "Find result - \"TABLE18\"", "TABLE18", true);
-                Invoke(findings, "dgFindings_SelectionChanged", findings, EventArgs.Empty);
-                Assert.Empty(Field<ListBox>(findings, "lbSource").SelectedIndices);
+                MainWindow.Invoke(findings, "dgFindings_SelectionChanged", findings, EventArgs.Empty);
+                Assert.Empty(MainWindow.Field<ListBox>(findings, "lbSource").SelectedIndices);
                 findings.Close();
             }
         }
@@ -336,7 +325,7 @@ namespace ObjecTEXT.Tests
                 findings.AssignDT(found, "Table 18 Customer", "", false);
                 findings.Show();
                 Application.DoEvents();
-                ListBox lines = Field<ListBox>(findings, "lbSource");
+                ListBox lines = MainWindow.Field<ListBox>(findings, "lbSource");
                 Assert.Equal(new[] { 10, 15 }, lines.SelectedIndices.Cast<int>());
                 Assert.Equal(((string[])page[10]).Length, lines.Items.Count);
                 findings.Close();
@@ -353,9 +342,9 @@ namespace ObjecTEXT.Tests
                 {
                     var options = new Options();
                     options.Show();
-                    Assert.Same(Properties.Settings.Default, Field<PropertyGrid>(options, "pgSettings").SelectedObject);
+                    Assert.Same(Properties.Settings.Default, MainWindow.Field<PropertyGrid>(options, "pgSettings").SelectedObject);
                     Properties.Settings.Default.MSNaming = !before;
-                    Field<Button>(options, "btnOK").PerformClick();
+                    MainWindow.Field<Button>(options, "btnOK").PerformClick();
                     Properties.Settings.Default.Reload();
                     Assert.Equal(!before, Properties.Settings.Default.MSNaming);
                     Assert.Equal("%1 %2", Properties.Settings.Default.MergeToolParams);
@@ -364,7 +353,7 @@ namespace ObjecTEXT.Tests
                     options = new Options();
                     options.Show();
                     Properties.Settings.Default.MSNaming = before;
-                    Field<Button>(options, "btnCancel").PerformClick();
+                    MainWindow.Field<Button>(options, "btnCancel").PerformClick();
                     Assert.Equal(!before, Properties.Settings.Default.MSNaming);
                 }
                 finally

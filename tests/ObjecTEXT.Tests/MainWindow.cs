@@ -64,22 +64,34 @@ namespace ObjecTEXT.Tests
             Drop(VersionFile, true);
         }
 
-        public object Call(string method, params object[] args)
+        public void Call(string method, params object[] args)
         {
-            if (args.Length == 0) args = new object[] { Form, EventArgs.Empty };
+            Invoke(Form, method, args);
+        }
+
+        public T Get<T>(string field)
+        {
+            return Field<T>(Form, field);
+        }
+
+        /// <summary>
+        /// A private member of one of the program's forms, as its own handlers reach it.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Invoke(object owner, string method, params object[] args)
+        {
             try
             {
-                return typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+                owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
             }
             catch (TargetInvocationException e)
             {
                 throw e.InnerException;
             }
-        }
-
-        public T Get<T>(string field)
-        {
-            return (T)typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         public DataGridView Grid { get { return Get<DataGridView>("dgList"); } }
