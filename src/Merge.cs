@@ -215,7 +215,7 @@ namespace ObjecTEXT
 
         /// <summary>
         /// Mono does not route the shortcut keys of a ContextMenuStrip (F7, F8, Ctrl+C), so the
-        /// panes' menu is asked for them here; where the framework handles them, this is not reached.
+        /// panes' menu is asked for them here; a key it answers goes no further, so it acts once.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
