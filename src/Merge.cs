@@ -264,11 +264,11 @@ namespace ObjecTEXT
             int i = o.SelectedIndex;
             // The selection is cleared first, so it stays empty when no later change is found.
             o.ClearSelected();
-            for (int ix = i + 1; ix < o.Items.Count - 1; ix++)
+            for (int ix = i + 1; ix < o.Items.Count; ix++)
             {
                 if (o.Items[ix].ToString() != v.Items[ix].ToString())
                 {
-                    if (ix == i + 1) i++;
+                    if (ix == i + 1 & i != -1) i++;
                     else
                     {
 
@@ -283,7 +283,8 @@ namespace ObjecTEXT
 
         /// <summary>
         /// Works like mnuDown_Click but upward, so a block is reached at its bottom row. With no
-        /// selection or the first row selected, the search starts from the last row.
+        /// selection or the first row selected, the search starts from the last row, which is
+        /// examined too.
         /// </summary>
         private void mnuUp_Click(object sender, EventArgs e)
         {
@@ -292,13 +293,13 @@ namespace ObjecTEXT
             else if (txtVSource.Focused) { o = txtVSource; v = txtOSource; }
             else { o = txtOSource; v = txtVSource; }
             int i = o.SelectedIndex;
-            if (i == -1 | i == 0) i = o.Items.Count - 1;
+            if (i == -1 | i == 0) i = o.Items.Count;
             o.ClearSelected();
-            for (int ix = i - 1; ix > 0; ix--)
+            for (int ix = i - 1; ix >= 0; ix--)
             {
                 if (o.Items[ix].ToString() != v.Items[ix].ToString())
                 {
-                    if (ix == i - 1)
+                    if (ix == i - 1 & i < o.Items.Count)
                         i = i - 1;
                     else
                     {

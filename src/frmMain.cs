@@ -1583,9 +1583,9 @@ namespace ObjecTEXT
                     }
                     else
                     {
-                        BaseLoaded = true;
                         CompareMode = false;
                         LoadNAVFile(a.GetValue(0).ToString());
+                        BaseLoaded = dataTable1.Rows.Count > 0;
                     }
                 }
                 else
@@ -2601,8 +2601,8 @@ namespace ObjecTEXT
         {
             CompareMode = false;
             tbtnGrepRFC_Click(sender, e);
-            // Set even if the open dialog was cancelled or the load failed.
-            BaseLoaded = true;
+            // A cancelled dialog or a file with no objects leaves the table as it was.
+            BaseLoaded = dataTable1.Rows.Count > 0;
             tsslWarning.Visible = false;
             CommonFuncs.ClearLog();
         }
@@ -2705,9 +2705,11 @@ namespace ObjecTEXT
             {
                 foreach (DataGridViewRow dr in dgList.SelectedRows)
                 {
-                    // Sends each row separately; a row without VSource passes null into ToList and
-                    // throws.
-                    CommonFuncs.RunMergeTool("dd " + dr.Cells[0].Value.ToString() + " " + dr.Cells[1].Value.ToString(), (dr.Cells[10].Value as IList<string>).ToList<string>().ToArray(), (dr.Cells[11].Value as IList<string>).ToList<string>().ToArray());
+                    // Sends each row separately; a row in one file only sends its text on that file's
+                    // side and an empty file on the other.
+                    CommonFuncs.RunMergeTool("dd " + dr.Cells[0].Value.ToString() + " " + dr.Cells[1].Value.ToString()
+                        , (dr.Cells[13].Value.ToString() != "" ? dr.Cells[10].Value as IList<string> : new string[0]).ToList<string>().ToArray()
+                        , (dr.Cells[14].Value.ToString() == "" ? new string[0] : dr.Cells[11].Value as IList<string> ?? dr.Cells[10].Value as IList<string>).ToList<string>().ToArray());
                 }
             }
         }

@@ -13,9 +13,8 @@ using Xunit;
 namespace ObjecTEXT.Tests
 {
     /// <summary>
-    /// One test a job of ../shared/JOBS.md, through frmMain as the user drives it. Whatever ends
-    /// in a modal dialog (file and folder dialogs, message boxes, Find Text's question) is left
-    /// out: a test would wait there for a click.
+    /// One test a job of ../shared/JOBS.md, through frmMain as the user drives it. A modal dialog
+    /// waits for a click, so a test that opens one answers it first with MainWindow.Answer.
     /// </summary>
     public class JobTests
     {
@@ -70,6 +69,12 @@ namespace ObjecTEXT.Tests
         {
             using (var w = new MainWindow())
             {
+                // Load with its dialog cancelled leaves no base, so Compare answers with its message.
+                List<string> dialogs = MainWindow.Answer(DialogResult.Cancel, DialogResult.OK);
+                w.Call("btnLoad_Click", w.Form, EventArgs.Empty);
+                w.Call("btnCompare_Click", w.Form, EventArgs.Empty);
+                Assert.Equal(new[] { "Open", "ObjecTEXT" }, dialogs);
+
                 w.LoadAndCompare();
 
                 Assert.Equal(new[] { "C", "=", "N", "D" }, new[] { w.Row("Table", 18), w.Row("Page", 21), w.Row("Codeunit", 80), w.Row("Report", 111) }.Select(r => r.Cells[12].Value));
@@ -210,6 +215,26 @@ namespace ObjecTEXT.Tests
         }
 
         [Fact]
+        public void MergeStepsToChangesInTheFirstAndLastRows()
+        {
+            var merge = new Merge();
+            merge.AssignSources("Table 18 Customer", new[] { "a", "b", "c" }, new[] { "x", "b", "z" }, "base", "version");
+            merge.Show();
+            Application.DoEvents();
+            ListBox left = MainWindow.Field<ListBox>(merge, "txtOSource");
+            left.Focus();
+            var rows = new List<int>();
+            foreach (Keys key in new[] { Keys.F8, Keys.F8, Keys.F7, Keys.F7 })
+            {
+                MainWindow.Invoke(merge, "ProcessCmdKey", new Message(), key);
+                rows.Add(left.SelectedIndex);
+            }
+            merge.Close();
+            // The last F7 starts again from the bottom.
+            Assert.Equal(new[] { 0, 2, 0, 2 }, rows);
+        }
+
+        [Fact]
         public void CopyInTheMergeWindowPutsTheSelectedRowsOnTheClipboard()
         {
             var merge = new Merge();
@@ -237,14 +262,21 @@ namespace ObjecTEXT.Tests
                 Properties.Settings.Default.MergeToolParams = "%1 %2";
                 Properties.Settings.Default.JoinBeforeMerge = false;
 
-                w.Select("Table", 18);
-                w.Get<ToolStripMenuItem>("externalMergeToolStripMenuItem").PerformClick();
+                string[][] Send(string type, int id)
+                {
+                    File.Delete(script + ".version");
+                    w.Select(type, id);
+                    w.Get<ToolStripMenuItem>("externalMergeToolStripMenuItem").PerformClick();
+                    for (int i = 0; i < 100 && !File.Exists(script + ".version"); i++)
+                        Thread.Sleep(100);
+                    Thread.Sleep(200);
+                    return new[] { File.ReadAllLines(script + ".base"), File.ReadAllLines(script + ".version") };
+                }
 
-                for (int i = 0; i < 100 && !File.Exists(script + ".version"); i++)
-                    Thread.Sleep(100);
-                Thread.Sleep(200);
-                Assert.Equal(w.Row("Table", 18).Cells[10].Value, File.ReadAllLines(script + ".base"));
-                Assert.Equal(w.Row("Table", 18).Cells[11].Value, File.ReadAllLines(script + ".version"));
+                Assert.Equal(new[] { w.Row("Table", 18).Cells[10].Value, w.Row("Table", 18).Cells[11].Value }, Send("Table", 18));
+                // A row in one file only goes to that file's side, against an empty file.
+                Assert.Equal(new[] { w.Row("Codeunit", 80).Cells[10].Value, new string[0] }, Send("Codeunit", 80));
+                Assert.Equal(new[] { new string[0], w.Row("Report", 111).Cells[10].Value }, Send("Report", 111));
             }
         }
 
@@ -280,8 +312,10 @@ namespace ObjecTEXT.Tests
                 Properties.Settings.Default.MSNaming = false;
                 DataGridViewRow row = w.Row("Table", 18);
 
-                CommonFuncs.WriteObjectToFileByPath(w.Folder, "Table", "18", (string[])row.Cells[10].Value, true, false);
-                CommonFuncs.WriteObjectToFileByPath(w.Folder, "Table", "18", (string[])row.Cells[11].Value, false, false);
+                // The folder dialog opens at the base file's folder.
+                MainWindow.Answer(DialogResult.OK);
+                w.Select("Table", 18);
+                w.Get<ToolStripMenuItem>("toolStripMenuItem2").PerformClick();
                 Assert.Equal(row.Cells[10].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_base.TXT")));
                 Assert.Equal(row.Cells[11].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_version.TXT")));
             }

@@ -94,6 +94,30 @@ namespace ObjecTEXT.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the modal dialogs that the next steps open, one answer each in turn, and lists
+        /// their titles.
+        /// </summary>
+        public static List<string> Answer(params DialogResult[] answers)
+        {
+            var answered = new List<Form>();
+            var titles = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                answered.Add(dialog);
+                titles.Add(dialog.Text);
+                dialog.DialogResult = answers[titles.Count - 1];
+                if (titles.Count == answers.Length)
+                    timer.Dispose();
+            };
+            timer.Start();
+            return titles;
+        }
+
         public DataGridView Grid { get { return Get<DataGridView>("dgList"); } }
         public DataTable Objects { get { return Get<DataTable>("dataTable1"); } }
 
