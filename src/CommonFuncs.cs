@@ -91,15 +91,18 @@ namespace ObjecTEXT
 			if (ObjecTEXT.Properties.Settings.Default.UseTmpFolder)
 				FileName = Path.GetTempPath() + FileName;
 
-			// This constructor replaces any existing file of the same name.
-			StreamWriter sw = new StreamWriter(FileName);
-            foreach (string Str in Source)
-            {
-                sw.WriteLine(Str);
-            }
+			// This constructor replaces any existing file of the same name; the writer is closed
+			// even when a write fails.
+			using (StreamWriter sw = new StreamWriter(FileName))
+			{
+                foreach (string Str in Source)
+                {
+                    sw.WriteLine(Str);
+                }
 
-            sw.Flush();
-			sw.Close();
+                sw.Flush();
+                sw.Close();
+			}
 
 			return FileName;
 		}
@@ -141,14 +144,17 @@ namespace ObjecTEXT
 				return "";
 			}
 			
-            StreamWriter sw = new StreamWriter(FileName);
-            foreach (string Str in Source)
+            // The writer is closed even when a write fails, so the file is not left locked.
+            using (StreamWriter sw = new StreamWriter(FileName))
             {
-                sw.WriteLine(Str);
-            }
+                foreach (string Str in Source)
+                {
+                    sw.WriteLine(Str);
+                }
 
-            sw.Flush();
-            sw.Close();
+                sw.Flush();
+                sw.Close();
+            }
 
             return FileName;
         }

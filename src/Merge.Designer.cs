@@ -17,6 +17,13 @@ namespace ObjecTEXT
             {
                 components.Dispose();
             }
+            // Unchanged is a system brush and stays.
+            if (disposing)
+            {
+                newColor.Dispose();
+                RemovedColor.Dispose();
+                ChangedColor.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -1883,6 +1883,9 @@ namespace ObjecTEXT
                 Pen redPen = new Pen(customBrush);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                redPen.Dispose();
+                customBrush.Dispose();
+                g.Dispose();
 
                 Image _ExportIndicator = null;
 
@@ -1939,6 +1942,8 @@ namespace ObjecTEXT
                 ImageAttribute.SetColorKey(Color.White, Color.White);
 
                 e.Graphics.DrawImage((Image)CurrentImage, _NewRectangle, 0,0, _ExportIndicator.Width, _ExportIndicator.Height, GraphicsUnit.Pixel, ImageAttribute);
+                CurrentImage.Dispose();
+                ImageAttribute.Dispose();
                 
                 e.Handled = true;
 
@@ -1964,6 +1969,9 @@ namespace ObjecTEXT
                 Pen redPen = new Pen(customBrush);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                redPen.Dispose();
+                customBrush.Dispose();
+                g.Dispose();
 
                 if ((bool)e.Value)
                     {
@@ -1977,10 +1985,11 @@ namespace ObjecTEXT
 
                     SolidBrush myBrush = new SolidBrush(SystemColors.ControlText);
                     if (dgList.Rows[e.RowIndex].Selected == true)
-                        myBrush = new SolidBrush(Color.White);
+                        myBrush.Color = Color.White;
 
                     e.Graphics.FillPolygon(myBrush, new Point[] {new Point(x, y +3)
                                 , new Point(x, y + 2), new Point(x, y +4), new Point(x + 2, y + 6), new Point(x + 6, y + 2), new Point(x+6, y), new Point(x + 2, y+4), new Point(x, y+2)});
+                    myBrush.Dispose();
                     }
 
                 // Draw small diamond on this cell
@@ -2023,6 +2032,9 @@ namespace ObjecTEXT
                 Pen redPen = new Pen(customBrush);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                 e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                redPen.Dispose();
+                customBrush.Dispose();
+                g.Dispose();
 
 
                 // Convert.ToChar needs a one-character string; "=" shows no icon because no case
@@ -2062,6 +2074,8 @@ namespace ObjecTEXT
                             , _NewImage.Width, _NewImage.Height);
 
                         e.Graphics.DrawImage((Image)CurrentImage, _NewRectangle, 0, 0, _NewImage.Width, _NewImage.Height, GraphicsUnit.Pixel, ImageAttribute);
+                        CurrentImage.Dispose();
+                        ImageAttribute.Dispose();
                     }
 
                 }
