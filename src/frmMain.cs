@@ -2204,15 +2204,14 @@ namespace ObjecTEXT
         /// <param name="e"></param>
         private void button2_Click(object sender, EventArgs e)
         {
-            if (dataTable1.Rows.Count == 0)
+            // A filter that shows no rows leaves no current row.
+            if (dataTable1.Rows.Count == 0 || dgList.CurrentRow == null)
                 return;
 
             SourceView SV = new SourceView();
 
             List<string> TargetText = new List<string>();
 
-            // CurrentRow is null when no row is current, which throws here even though the table
-            // has rows.
             DataRow dbRow = ((DataRowView)dgList.CurrentRow.DataBoundItem).Row;
             
             // Display C/AL differences if we have changed object

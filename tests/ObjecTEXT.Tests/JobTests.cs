@@ -140,9 +140,9 @@ namespace ObjecTEXT.Tests
                 w.Get<ToolStripMenuItem>("showAllToolStripMenuItem1").PerformClick();
                 Assert.Equal(4, w.Grid.SelectedRows.Count);
 
-                // What Delete does once its question is answered Yes.
                 w.Select("Codeunit", 80);
-                w.Objects.Rows.Remove(((DataRowView)w.Grid.CurrentRow.DataBoundItem).Row);
+                MainWindow.Answer(DialogResult.Yes);
+                w.Get<ToolStripMenuItem>("deleteToolStripMenuItem").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(new[] { 18L, 21L, 111L }, w.Ids);
             }
@@ -160,6 +160,11 @@ namespace ObjecTEXT.Tests
 
                 SourceView view = OpenForm<SourceView>("Page 21 Customer Card");
                 Assert.Equal(File.ReadAllLines(w.BaseFile).Skip(17).Take(18), MainWindow.Field<TextBox>(view, "txtSource").Lines);
+
+                // With a filter that shows no rows, View opens nothing.
+                w.Get<RadioButton>("btnFOR").PerformClick();
+                w.Get<Button>("btnView").PerformClick();
+                Assert.Single(Application.OpenForms.OfType<SourceView>());
             }
         }
 
