@@ -2469,7 +2469,8 @@ namespace ObjecTEXT
             if (!BaseLoaded)
                 return;
 
-            if (dataTable1.Rows.Count == 0)
+            // The type and ID are read from the current row, which a filter can leave empty.
+            if (dataTable1.Rows.Count == 0 || dgList.CurrentRow == null)
                 return;
 
             dgList.Refresh(); //load new list;

@@ -347,6 +347,10 @@ namespace ObjecTEXT.Tests
                 MainWindow.Invoke(findings, "dgFindings_SelectionChanged", findings, EventArgs.Empty);
                 Assert.Empty(MainWindow.Field<ListBox>(findings, "lbSource").SelectedIndices);
                 findings.Close();
+
+                // With a filter that shows no rows, Find Text asks nothing.
+                w.Get<RadioButton>("btnFOR").PerformClick();
+                w.Get<ToolStripMenuItem>("findTextToolStripMenuItem1").PerformClick();
             }
         }
 
