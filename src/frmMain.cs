@@ -1833,28 +1833,31 @@ namespace ObjecTEXT
                 }
             }
 
-            // Write File
-            StreamWriter LW = new StreamWriter(filename1);
-
-            foreach (string s in TargetText)
+            // Write File; each writer is closed even when a write fails.
+            StreamWriter LW;
+            using (LW = new StreamWriter(filename1))
             {
-                LW.WriteLine(s);
-            }
-
-            LW.Flush();
-            LW.Close();
-
-            if (CompareMode == true && filename2 != "")
-            {
-                LW = new StreamWriter(filename2);
-
-                foreach (string s in TargetText2)
+                foreach (string s in TargetText)
                 {
                     LW.WriteLine(s);
                 }
 
                 LW.Flush();
                 LW.Close();
+            }
+
+            if (CompareMode == true && filename2 != "")
+            {
+                using (LW = new StreamWriter(filename2))
+                {
+                    foreach (string s in TargetText2)
+                    {
+                        LW.WriteLine(s);
+                    }
+
+                    LW.Flush();
+                    LW.Close();
+                }
             }
         }
 
