@@ -308,6 +308,24 @@ namespace ObjecTEXT.Tests
         }
 
         [Fact]
+        public void ExportToOneFileWritesTheBaseAndTheModifiedObjectsApart()
+        {
+            using (var w = new MainWindow())
+            {
+                w.LoadAndCompare();
+                w.Get<ToolStripMenuItem>("showAllToolStripMenuItem1").PerformClick();
+                string original = Path.Combine(w.Folder, "original.txt"), modified = Path.Combine(w.Folder, "modified.txt");
+
+                MainWindow.Answer(original, modified);
+                w.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
+                string[] Objects(string file) => File.ReadAllLines(file).Where(l => l.StartsWith("OBJECT ")).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { "OBJECT Codeunit 80 Sales-Post", "OBJECT Page 21 Customer Card", "OBJECT Table 18 Customer" }, Objects(original));
+                Assert.Equal(new[] { "OBJECT Page 21 Customer Card", "OBJECT Report 111 Top Customers", "OBJECT Table 18 Customer" }, Objects(modified));
+                Assert.Contains("    { 4   ;   ;Name 2              ;Text50        }", File.ReadAllLines(modified));
+            }
+        }
+
+        [Fact]
         public void ExportToSeparateFilesNamesTheBaseAndVersionedTextApart()
         {
             using (var w = new MainWindow())

@@ -96,21 +96,30 @@ namespace ObjecTEXT.Tests
 
         /// <summary>
         /// Answers the modal dialogs that the next steps open, one answer each in turn, and lists
-        /// their titles.
+        /// their titles. A DialogResult closes a dialog with it; a string is typed into a file
+        /// dialog's name box and accepted.
         /// </summary>
-        public static List<string> Answer(params DialogResult[] answers)
+        public static List<string> Answer(params object[] answers)
         {
-            var answered = new List<Form>();
             var titles = new List<string>();
+            Form last = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+                // A file dialog closes a moment after its button is pressed; one asked again under
+                // another title is answered again.
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(f == last && f.Text == titles.Last()));
                 if (dialog == null)
                     return;
-                answered.Add(dialog);
+                last = dialog;
                 titles.Add(dialog.Text);
-                dialog.DialogResult = answers[titles.Count - 1];
+                if (answers[titles.Count - 1] is string file)
+                {
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+                else
+                    dialog.DialogResult = (DialogResult)answers[titles.Count - 1];
                 if (titles.Count == answers.Length)
                     timer.Dispose();
             };
