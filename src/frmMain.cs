@@ -1834,8 +1834,7 @@ namespace ObjecTEXT
             }
 
             // Write File; each writer is closed even when a write fails.
-            StreamWriter LW;
-            using (LW = new StreamWriter(filename1))
+            using (StreamWriter LW = new StreamWriter(filename1))
             {
                 foreach (string s in TargetText)
                 {
@@ -1848,7 +1847,7 @@ namespace ObjecTEXT
 
             if (CompareMode == true && filename2 != "")
             {
-                using (LW = new StreamWriter(filename2))
+                using (StreamWriter LW = new StreamWriter(filename2))
                 {
                     foreach (string s in TargetText2)
                     {
