@@ -243,14 +243,14 @@ namespace ObjecTEXT
             this.singleFileToolStripMenuItem1.Name = "singleFileToolStripMenuItem1";
             this.singleFileToolStripMenuItem1.Size = new Size(142, 22);
             this.singleFileToolStripMenuItem1.Text = "Sin&gle File";
-            this.singleFileToolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click_1);
+            this.singleFileToolStripMenuItem1.Click += new EventHandler(this.mnuSingleFile_Click);
             // 
             // separateFilesToolStripMenuItem1
             // 
             this.separateFilesToolStripMenuItem1.Name = "separateFilesToolStripMenuItem1";
             this.separateFilesToolStripMenuItem1.Size = new Size(142, 22);
             this.separateFilesToolStripMenuItem1.Text = "Sep&arate Files";
-            this.separateFilesToolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem2_Click);
+            this.separateFilesToolStripMenuItem1.Click += new EventHandler(this.mnuSeparateFiles_Click);
             // 
             // imageList1
             // 
@@ -277,14 +277,14 @@ namespace ObjecTEXT
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new Size(152, 22);
             this.toolStripMenuItem1.Text = "Sin&gle File";
-            this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItem1.Click += new EventHandler(this.mnuSingleFile_Click);
             // 
             // toolStripMenuItem2
             // 
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new Size(152, 22);
             this.toolStripMenuItem2.Text = "Se&parate Files";
-            this.toolStripMenuItem2.Click += new EventHandler(this.toolStripMenuItem2_Click);
+            this.toolStripMenuItem2.Click += new EventHandler(this.mnuSeparateFiles_Click);
             // 
             // statusStrip1
             // 
@@ -539,14 +539,14 @@ namespace ObjecTEXT
             this.singleFileToolStripMenuItem.Name = "singleFileToolStripMenuItem";
             this.singleFileToolStripMenuItem.Size = new Size(142, 22);
             this.singleFileToolStripMenuItem.Text = "&Single File";
-            this.singleFileToolStripMenuItem.Click += new EventHandler(this.toolStripMenuItem1_Click_1);
+            this.singleFileToolStripMenuItem.Click += new EventHandler(this.mnuSingleFile_Click);
             // 
             // separateFilesToolStripMenuItem
             // 
             this.separateFilesToolStripMenuItem.Name = "separateFilesToolStripMenuItem";
             this.separateFilesToolStripMenuItem.Size = new Size(142, 22);
             this.separateFilesToolStripMenuItem.Text = "Se&parate Files";
-            this.separateFilesToolStripMenuItem.Click += new EventHandler(this.toolStripMenuItem2_Click);
+            this.separateFilesToolStripMenuItem.Click += new EventHandler(this.mnuSeparateFiles_Click);
             // 
             // toolStripSeparator3
             // 
@@ -753,7 +753,7 @@ namespace ObjecTEXT
             this.btnView.TabIndex = 22;
             this.btnView.Text = "Vie&w";
             this.btnView.UseVisualStyleBackColor = true;
-            this.btnView.Click += new EventHandler(this.button2_Click);
+            this.btnView.Click += new EventHandler(this.btnView_Click);
             // 
             // dgList
             // 
@@ -778,8 +778,8 @@ namespace ObjecTEXT
             this.dgList.TabIndex = 20;
             this.dgList.CellPainting += new DataGridViewCellPaintingEventHandler(this.dgList_CellPainting);
             this.dgList.RowEnter += new DataGridViewCellEventHandler(this.dgList_RowEnter);
-            this.dgList.DragDrop += new DragEventHandler(this.lbSource_DragDrop);
-            this.dgList.DragEnter += new DragEventHandler(this.lbSource_DragEnter);
+            this.dgList.DragDrop += new DragEventHandler(this.dgList_DragDrop);
+            this.dgList.DragEnter += new DragEventHandler(this.dgList_DragEnter);
             this.dgList.DragOver += new DragEventHandler(this.dgList_DragOver);
             this.dgList.KeyUp += new KeyEventHandler(this.dgList_KeyUp);
             this.dgList.MouseDoubleClick += new MouseEventHandler(this.dgList_MouseDoubleClick);
@@ -1403,7 +1403,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tbtnGrepRFC_Click(object sender, EventArgs e)
+        private void OpenNAVFile(object sender, EventArgs e)
         {
             // Open file
             string filename = GetFileNameToLoad();
@@ -1565,7 +1565,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lbSource_DragDrop(object sender, DragEventArgs e)
+        private void dgList_DragDrop(object sender, DragEventArgs e)
         {
             Array a = (Array)e.Data.GetData(DataFormats.FileDrop);
             if (a != null)
@@ -1598,7 +1598,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lbSource_DragEnter(object sender, DragEventArgs e)
+        private void dgList_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 e.Effect = DragDropEffects.Move;
@@ -1754,7 +1754,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void mnuSeparateFiles_Click(object sender, EventArgs e)
         {
             Split(false);
         }
@@ -1764,7 +1764,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void mnuSingleFile_Click(object sender, EventArgs e)
         {
             // Open file
             if (dataTable1.Rows.Count == 0)
@@ -2204,7 +2204,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnView_Click(object sender, EventArgs e)
         {
             // A filter that shows no rows leaves no current row.
             if (dataTable1.Rows.Count == 0 || dgList.CurrentRow == null)
@@ -2262,9 +2262,8 @@ namespace ObjecTEXT
             if (dgList.CurrentRow == null)
                 return;
 
-            // Reuses the context menu handler to read type, ID and name from the current row into
-            // the wu fields.
-            contextMenuStrip1_Opened(sender, e);
+            // Reads the type, ID and name from the current row into the wu fields.
+            ReadCurrentObject(sender, e);
 
             if (wuType == "" || wuType == null || wuID == "" || wuID == null)
                 return;
@@ -2400,7 +2399,7 @@ namespace ObjecTEXT
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void contextMenuStrip1_Opened(object sender, EventArgs e)
+        private void ReadCurrentObject(object sender, EventArgs e)
         {
             char[] Specials = { '~', '!', '@', '#', '$', '%', '^', '&', '*', '(', ')', '_', '+', '`', ']', '[', '{', '}', ' ', '/', '?', '.', '>', ',', '<', '*', '\\' };
 
@@ -2463,7 +2462,7 @@ namespace ObjecTEXT
         {
             // Ignores double clicks on the column headers.
             if (e.Location.Y > (dgList.ColumnHeadersHeight + 1))
-                button2_Click(sender, e);
+                btnView_Click(sender, e);
         }
 
         private void findTextToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2477,7 +2476,7 @@ namespace ObjecTEXT
 
             dgList.Refresh(); //load new list;
 
-            contextMenuStrip1_Opened(sender, e);
+            ReadCurrentObject(sender, e);
 
             if (wuType == "" || wuType == null || wuID == "" || wuID == null)
                 return;
@@ -2616,7 +2615,7 @@ namespace ObjecTEXT
         private void btnLoad_Click(object sender, EventArgs e)
         {
             CompareMode = false;
-            tbtnGrepRFC_Click(sender, e);
+            OpenNAVFile(sender, e);
             // A cancelled dialog or a file with no objects leaves the table as it was.
             BaseLoaded = dataTable1.Rows.Count > 0;
             tsslWarning.Visible = false;
@@ -2631,7 +2630,7 @@ namespace ObjecTEXT
                 return;
             }
             CompareMode = true;
-            tbtnGrepRFC_Click(sender, e);
+            OpenNAVFile(sender, e);
         }
 
         private void findToolStripMenuItem_Click(object sender, EventArgs e)

@@ -317,7 +317,7 @@ namespace ObjecTEXT.Tests
                 string original = Path.Combine(w.Folder, "original.txt"), modified = Path.Combine(w.Folder, "modified.txt");
 
                 MainWindow.Answer(original, modified);
-                w.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
+                w.Get<ToolStripMenuItem>("singleFileToolStripMenuItem").PerformClick();
                 string[] Objects(string file) => File.ReadAllLines(file).Where(l => l.StartsWith("OBJECT ")).OrderBy(l => l).ToArray();
                 Assert.Equal(new[] { "OBJECT Codeunit 80 Sales-Post", "OBJECT Page 21 Customer Card", "OBJECT Table 18 Customer" }, Objects(original));
                 Assert.Equal(new[] { "OBJECT Page 21 Customer Card", "OBJECT Report 111 Top Customers", "OBJECT Table 18 Customer" }, Objects(modified));
@@ -338,7 +338,7 @@ namespace ObjecTEXT.Tests
                 // The folder dialog opens at the base file's folder.
                 MainWindow.Answer(DialogResult.OK);
                 w.Select("Table", 18);
-                w.Get<ToolStripMenuItem>("toolStripMenuItem2").PerformClick();
+                w.Get<ToolStripMenuItem>("separateFilesToolStripMenuItem").PerformClick();
                 Assert.Equal(row.Cells[10].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_base.TXT")));
                 Assert.Equal(row.Cells[11].Value, File.ReadAllLines(Path.Combine(w.Folder, "Table18_version.TXT")));
             }

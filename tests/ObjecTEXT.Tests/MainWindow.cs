@@ -54,7 +54,7 @@ namespace ObjecTEXT.Tests
         {
             var data = new DataObject(DataFormats.FileDrop, new[] { file });
             var effect = compare ? DragDropEffects.Copy : DragDropEffects.Move;
-            Call("lbSource_DragDrop", Grid, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, effect));
+            Call("dgList_DragDrop", Grid, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, effect));
             Application.DoEvents();
         }
 
