@@ -1879,71 +1879,69 @@ namespace ObjecTEXT
                 else
                     e.Graphics.FillRectangle(SystemBrushes.Window, e.CellBounds);
 
-                Brush customBrush = new SolidBrush(dgList.GridColor);
-                Brush g = new SolidBrush(e.CellStyle.BackColor);
+                Brush gridBrush = new SolidBrush(dgList.GridColor);
 
-                Pen redPen = new Pen(customBrush);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
-                redPen.Dispose();
-                customBrush.Dispose();
-                g.Dispose();
+                Pen gridPen = new Pen(gridBrush);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                gridPen.Dispose();
+                gridBrush.Dispose();
 
-                Image _ExportIndicator = null;
+                Image TypeIcon = null;
 
                 switch ((string)e.FormattedValue)
                 {
                     case "Table":
-                        _ExportIndicator = btnTAB.Image;
+                        TypeIcon = btnTAB.Image;
                         break;
 
                     case "Form":
-                        _ExportIndicator = btnFOR.Image;
+                        TypeIcon = btnFOR.Image;
                         break;
 
                     case "Page":
-                        _ExportIndicator = btnPAG.Image;
+                        TypeIcon = btnPAG.Image;
                         break;
 
                     case "Report":
-                        _ExportIndicator = btnREP.Image;
+                        TypeIcon = btnREP.Image;
                         break;
 
                     case "Dataport":
-                        _ExportIndicator = btnDAT.Image;
+                        TypeIcon = btnDAT.Image;
                         break;
 
                     case "Query":
-                        _ExportIndicator = btnQUE.Image;
+                        TypeIcon = btnQUE.Image;
                         break;
 
                     case "XMLPort":
-                        _ExportIndicator = btnXML.Image;
+                        TypeIcon = btnXML.Image;
                         break;
 
                     case "MenuSuite":
-                        _ExportIndicator = btnMEN.Image;
+                        TypeIcon = btnMEN.Image;
                         break;
 
                     case "Codeunit":
-                        _ExportIndicator = btnCOD.Image;
+                        TypeIcon = btnCOD.Image;
                         break;
 
                 }
 
                 // Centres the icon in the cell; a type text that matches no case leaves the image
                 // null and throws here.
-                Rectangle _NewRectangle = new Rectangle(e.CellBounds.Left + (e.CellBounds.Width - _ExportIndicator.Width) / 2
-                    , e.CellBounds.Top + (e.CellBounds.Height - _ExportIndicator.Height) / 2
-                    , _ExportIndicator.Width, _ExportIndicator.Height);
+                Rectangle IconBounds = new Rectangle(e.CellBounds.Left + (e.CellBounds.Width - TypeIcon.Width) / 2
+                    , e.CellBounds.Top + (e.CellBounds.Height - TypeIcon.Height) / 2
+                    , TypeIcon.Width, TypeIcon.Height);
 
-                Bitmap CurrentImage = new Bitmap(_ExportIndicator);
+                Bitmap CurrentImage = new Bitmap(TypeIcon);
                 ImageAttributes ImageAttribute = new ImageAttributes();
 
                 // White is the default to make transparent.
                 ImageAttribute.SetColorKey(Color.White, Color.White);
 
-                e.Graphics.DrawImage((Image)CurrentImage, _NewRectangle, 0,0, _ExportIndicator.Width, _ExportIndicator.Height, GraphicsUnit.Pixel, ImageAttribute);
+                e.Graphics.DrawImage(CurrentImage, IconBounds, 0,0, TypeIcon.Width, TypeIcon.Height, GraphicsUnit.Pixel, ImageAttribute);
                 CurrentImage.Dispose();
                 ImageAttribute.Dispose();
                 
@@ -1965,15 +1963,13 @@ namespace ObjecTEXT
                 else
                     e.Graphics.FillRectangle(SystemBrushes.Window, e.CellBounds);
  
-                Brush customBrush = new SolidBrush(dgList.GridColor);
-                Brush g = new SolidBrush(e.CellStyle.BackColor);
+                Brush gridBrush = new SolidBrush(dgList.GridColor);
 
-                Pen redPen = new Pen(customBrush);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
-                redPen.Dispose();
-                customBrush.Dispose();
-                g.Dispose();
+                Pen gridPen = new Pen(gridBrush);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                gridPen.Dispose();
+                gridBrush.Dispose();
 
                 if ((bool)e.Value)
                     {
@@ -1997,19 +1993,19 @@ namespace ObjecTEXT
                 // Draw small diamond on this cell
                 if (Convert.ToBoolean(dgList.Rows[e.RowIndex].Cells[9].Value))
                 {
-                    Point[] Collect = new Point[4];
+                    Point[] Diamond = new Point[4];
 
                     // The diamond uses fixed x positions from the left of the grid, not the cell,
                     // so it lands at the same place whatever the column's offset.
-                    Collect[0] = new Point(9, 9 + e.CellBounds.Top);
-                    Collect[1] = new Point(13, 6 + e.CellBounds.Top);
-                    Collect[2] = new Point(16, 9 + e.CellBounds.Top);
-                    Collect[3] = new Point(13, 12 + e.CellBounds.Top);
+                    Diamond[0] = new Point(9, 9 + e.CellBounds.Top);
+                    Diamond[1] = new Point(13, 6 + e.CellBounds.Top);
+                    Diamond[2] = new Point(16, 9 + e.CellBounds.Top);
+                    Diamond[3] = new Point(13, 12 + e.CellBounds.Top);
 
                     if (dgList.Rows[e.RowIndex].Selected == true)
-                        e.Graphics.FillPolygon(System.Drawing.Brushes.White, Collect);
+                        e.Graphics.FillPolygon(System.Drawing.Brushes.White, Diamond);
                     else
-                        e.Graphics.FillPolygon(System.Drawing.Brushes.Black, Collect);
+                        e.Graphics.FillPolygon(System.Drawing.Brushes.Black, Diamond);
                 }
 
                 e.Handled = true;
@@ -2017,7 +2013,7 @@ namespace ObjecTEXT
             }
             #endregion
 
-            #region "Tag column"
+            #region "State column"
 
             // Mimic state column 
             if (e.ColumnIndex > -1 & e.RowIndex > -1 && dgList.Columns[e.ColumnIndex].DataPropertyName == dataTable1.Columns[12].ColumnName)
@@ -2028,42 +2024,40 @@ namespace ObjecTEXT
                 else
                     e.Graphics.FillRectangle(SystemBrushes.Window, e.CellBounds);
 
-                Brush customBrush = new SolidBrush(dgList.GridColor);
-                Brush g = new SolidBrush(e.CellStyle.BackColor);
+                Brush gridBrush = new SolidBrush(dgList.GridColor);
 
-                Pen redPen = new Pen(customBrush);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-                e.Graphics.DrawLine(redPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
-                redPen.Dispose();
-                customBrush.Dispose();
-                g.Dispose();
+                Pen gridPen = new Pen(gridBrush);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                e.Graphics.DrawLine(gridPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                gridPen.Dispose();
+                gridBrush.Dispose();
 
 
                 // Convert.ToChar needs a one-character string; "=" shows no icon because no case
                 // matches it.
                 char RowValue = Convert.ToChar(dgList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                Image _NewImage = null;
+                Image StateIcon = null;
 
                 switch (RowValue)
                 {
                     case 'N':
-                        _NewImage = imageList1.Images[12];
+                        StateIcon = imageList1.Images[12];
                         break;
 
                     case 'D':
-                        _NewImage = imageList1.Images[13];
+                        StateIcon = imageList1.Images[13];
                         break;
 
                     case 'C':
-                        _NewImage = imageList1.Images[14];
+                        StateIcon = imageList1.Images[14];
                         break;
                 }
 
                 if (dgList.SelectedRows.Contains(dgList.Rows[e.RowIndex]))
                 {
-                    if (_NewImage != null)
+                    if (StateIcon != null)
                     {
-                        Bitmap CurrentImage = new Bitmap(_NewImage);
+                        Bitmap CurrentImage = new Bitmap(StateIcon);
                         ImageAttributes ImageAttribute = new ImageAttributes();
 
                         // The top-left pixel is taken as the background colour and keyed out, so
@@ -2071,19 +2065,19 @@ namespace ObjecTEXT
                         ImageAttribute.SetColorKey(CurrentImage.GetPixel(0, 0), CurrentImage.GetPixel(0, 0));
                         
                         // The minus 8 centres a 16-pixel icon; other sizes come out off centre.
-                        Rectangle _NewRectangle = new Rectangle(e.CellBounds.Left + (e.CellBounds.Width / 2) - 8
+                        Rectangle IconBounds = new Rectangle(e.CellBounds.Left + (e.CellBounds.Width / 2) - 8
                             , e.CellBounds.Top + (e.CellBounds.Height / 2) - 8
-                            , _NewImage.Width, _NewImage.Height);
+                            , StateIcon.Width, StateIcon.Height);
 
-                        e.Graphics.DrawImage((Image)CurrentImage, _NewRectangle, 0, 0, _NewImage.Width, _NewImage.Height, GraphicsUnit.Pixel, ImageAttribute);
+                        e.Graphics.DrawImage(CurrentImage, IconBounds, 0, 0, StateIcon.Width, StateIcon.Height, GraphicsUnit.Pixel, ImageAttribute);
                         CurrentImage.Dispose();
                         ImageAttribute.Dispose();
                     }
 
                 }
-                else if (_NewImage != null)
+                else if (StateIcon != null)
                 {
-                    e.Graphics.DrawImage(_NewImage, e.CellBounds.Left + (e.CellBounds.Width / 2) - 8, e.CellBounds.Top + (e.CellBounds.Height / 2) - 8);
+                    e.Graphics.DrawImage(StateIcon, e.CellBounds.Left + (e.CellBounds.Width / 2) - 8, e.CellBounds.Top + (e.CellBounds.Height / 2) - 8);
                 }
 
                 e.Handled = true;
