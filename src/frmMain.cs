@@ -47,7 +47,7 @@ namespace ObjecTEXT
         private DataColumn dscSTime;
         private DataColumn dscSVersionList;
         private DataTable dtSelection;
-        private DataColumn dataColumn1;
+        private DataColumn dscSSource;
         private DataColumn dscMarked;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
@@ -62,7 +62,7 @@ namespace ObjecTEXT
         private ToolStripMenuItem showAllToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator4;
         private DataColumn dscSource;
-        private DataColumn dataColumn2;
+        private DataColumn dscSEntries;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem mnuEdit;
         private ToolStripMenuItem deleteToolStripMenuItem;
@@ -103,8 +103,8 @@ namespace ObjecTEXT
         private ToolStripStatusLabel tstOFile;
         private ToolStripStatusLabel tstMerge;
         private ToolStripStatusLabel tstVFile;
-        private DataColumn dataColumn3;
-        private DataColumn dataColumn4;
+        private DataColumn dscSOriginFile;
+        private DataColumn dscSVersionFile;
         private ToolStripMenuItem externalMergeToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ContextMenuStrip pmnuGrid;
@@ -164,10 +164,10 @@ namespace ObjecTEXT
             this.dscSVersionList = new DataColumn();
             this.dscSDate = new DataColumn();
             this.dscSTime = new DataColumn();
-            this.dataColumn1 = new DataColumn();
-            this.dataColumn2 = new DataColumn();
-            this.dataColumn3 = new DataColumn();
-            this.dataColumn4 = new DataColumn();
+            this.dscSSource = new DataColumn();
+            this.dscSEntries = new DataColumn();
+            this.dscSOriginFile = new DataColumn();
+            this.dscSVersionFile = new DataColumn();
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.loadToolStripMenuItem = new ToolStripMenuItem();
@@ -267,7 +267,7 @@ namespace ObjecTEXT
             this.imageList1.Images.SetKeyName(8, "QUE.png");
             this.imageList1.Images.SetKeyName(9, "Menusuite.png");
             this.imageList1.Images.SetKeyName(10, "check.png");
-            this.imageList1.Images.SetKeyName(11, "equaQl.png");
+            this.imageList1.Images.SetKeyName(11, "equal.png");
             this.imageList1.Images.SetKeyName(12, "objNEW.png");
             this.imageList1.Images.SetKeyName(13, "objDEL.png");
             this.imageList1.Images.SetKeyName(14, "objCHANGE.png");
@@ -426,7 +426,7 @@ namespace ObjecTEXT
             // 
             // dtSelection
             // 
-            this.dtSelection.Columns.AddRange(new DataColumn[] { this.dscSType, this.dscSID, this.dscSName, this.dscSModified, this.dscSVersionList, this.dscSDate, this.dscSTime, this.dataColumn1, this.dataColumn2, this.dataColumn3, this.dataColumn4 });
+            this.dtSelection.Columns.AddRange(new DataColumn[] { this.dscSType, this.dscSID, this.dscSName, this.dscSModified, this.dscSVersionList, this.dscSDate, this.dscSTime, this.dscSSource, this.dscSEntries, this.dscSOriginFile, this.dscSVersionFile });
             this.dtSelection.TableName = "TblSelection";
             // 
             // dscSType
@@ -461,24 +461,24 @@ namespace ObjecTEXT
             this.dscSTime.ColumnName = "Time";
             this.dscSTime.DataType = typeof(DateTime);
             // 
-            // dataColumn1
+            // dscSSource
             // 
-            this.dataColumn1.ColumnName = "Source";
-            this.dataColumn1.DataType = typeof(object);
+            this.dscSSource.ColumnName = "Source";
+            this.dscSSource.DataType = typeof(object);
             // 
-            // dataColumn2
+            // dscSEntries
             // 
-            this.dataColumn2.ColumnName = "entries";
-            this.dataColumn2.DataType = typeof(object);
+            this.dscSEntries.ColumnName = "entries";
+            this.dscSEntries.DataType = typeof(object);
             // 
-            // dataColumn3
+            // dscSOriginFile
             // 
-            this.dataColumn3.ColumnName = "OriginFile";
+            this.dscSOriginFile.ColumnName = "OriginFile";
             // 
-            // dataColumn4
+            // dscSVersionFile
             // 
-            this.dataColumn4.ColumnName = "VersionFile";
-            this.dataColumn4.DefaultValue = "";
+            this.dscSVersionFile.ColumnName = "VersionFile";
+            this.dscSVersionFile.DefaultValue = "";
             // 
             // menuStrip1
             // 
