@@ -29,12 +29,12 @@ namespace ObjecTEXT
 		}
 
 		//Генерировать имя файла для объекта
-		private static string GetObjectFileName(string ObjectName, bool baseVesrion)
+		private static string GetObjectFileName(string ObjectName, bool baseVersion)
 		{
             // An empty suffix setting falls back to "_base" or "_version", so base and changed
             // files never share a name.
             string Suffix;
-            if (baseVesrion)
+            if (baseVersion)
             {
                 Suffix = ObjecTEXT.Properties.Settings.Default.BaseSuffix;
                 if (Suffix == "") Suffix = "_base";
@@ -112,7 +112,7 @@ namespace ObjecTEXT
         {
             string FileName = "";
             string TmpSuffix = "";
-            bool IsOwerwriteExist = ObjecTEXT.Properties.Settings.Default.OverwriteExisting;
+            bool OverwriteExisting = ObjecTEXT.Properties.Settings.Default.OverwriteExisting;
 
             // Unlike GetObjectFileName there is no default here, so an empty suffix setting leaves
             // the name without a suffix.
@@ -138,7 +138,7 @@ namespace ObjecTEXT
             FileName = Folder + FileName;
 			
 			// An empty return means nothing was written and the reason is in the log.
-			if ((!IsOwerwriteExist) && File.Exists(FileName))
+			if ((!OverwriteExisting) && File.Exists(FileName))
 			{
 				Log.Add(FileExist.Replace("%1", FileName));
 				return "";
