@@ -20,7 +20,7 @@ namespace ObjecTEXT
             // Unchanged is a system brush and stays.
             if (disposing)
             {
-                newColor.Dispose();
+                NewColor.Dispose();
                 RemovedColor.Dispose();
                 ChangedColor.Dispose();
             }
@@ -43,7 +43,7 @@ namespace ObjecTEXT
             this.mnuUp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDown = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.lOFile = new System.Windows.Forms.Label();
             this.txtVSource = new System.Windows.Forms.ListBox();
             this.lVFile = new System.Windows.Forms.Label();
@@ -54,7 +54,7 @@ namespace ObjecTEXT
             this.tbtnSync = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tbtnIgnoreSpaces = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.tbtnMergeTool = new System.Windows.Forms.ToolStripButton();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -106,7 +106,7 @@ namespace ObjecTEXT
             this.mnuUp,
             this.mnuDown,
             this.toolStripSeparator1,
-            this.toolStripMenuItem1});
+            this.mnuCopy});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(175, 98);
             // 
@@ -131,13 +131,13 @@ namespace ObjecTEXT
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(171, 6);
             // 
-            // toolStripMenuItem1
+            // mnuCopy
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(174, 22);
-            this.toolStripMenuItem1.Text = "Copy";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mnuCopy.Name = "mnuCopy";
+            this.mnuCopy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.mnuCopy.Size = new System.Drawing.Size(174, 22);
+            this.mnuCopy.Text = "Copy";
+            this.mnuCopy.Click += new System.EventHandler(this.mnuCopy_Click);
             // 
             // lOFile
             // 
@@ -214,7 +214,7 @@ namespace ObjecTEXT
             this.tbtnSync,
             this.toolStripSeparator2,
             this.tbtnIgnoreSpaces,
-            this.toolStripButton1});
+            this.tbtnMergeTool});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Padding = new System.Windows.Forms.Padding(0, 0, 1, 3);
@@ -250,15 +250,15 @@ namespace ObjecTEXT
             this.tbtnIgnoreSpaces.Text = "Ignore &Leading Spaces";
             this.tbtnIgnoreSpaces.Click += new System.EventHandler(this.tbtnIgnoreSpaces_Click);
             // 
-            // toolStripButton1
+            // tbtnMergeTool
             // 
-            this.toolStripButton1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(120, 20);
-            this.toolStripButton1.Text = "&Send to Merge Tool";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tbtnMergeTool.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tbtnMergeTool.Image = ((System.Drawing.Image)(resources.GetObject("tbtnMergeTool.Image")));
+            this.tbtnMergeTool.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.tbtnMergeTool.Name = "tbtnMergeTool";
+            this.tbtnMergeTool.Size = new System.Drawing.Size(120, 20);
+            this.tbtnMergeTool.Text = "&Send to Merge Tool";
+            this.tbtnMergeTool.Click += new System.EventHandler(this.tbtnMergeTool_Click);
             // 
             // Merge
             // 
@@ -272,7 +272,7 @@ namespace ObjecTEXT
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Merge";
             this.Text = "Merge";
-            this.Load += new System.EventHandler(this.Merge_Shown);
+            this.Load += new System.EventHandler(this.Merge_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
@@ -302,9 +302,9 @@ namespace ObjecTEXT
         private System.Windows.Forms.ToolStripButton tbtnSync;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton tbtnIgnoreSpaces;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton tbtnMergeTool;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem mnuCopy;
 
     }
 }

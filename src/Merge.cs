@@ -14,15 +14,15 @@ namespace ObjecTEXT
             Left,Right,Both,None
         }
         /// <summary>
-        /// Row numbers in the aligned panes, not source line numbers: dl holds removed rows, nl
-        /// added rows and cl replaced rows.
+        /// Row numbers in the aligned panes, not source line numbers, of removed, added and replaced
+        /// rows.
         /// </summary>
-        List<int> dl = new List<int>();
-        List<int> nl = new List<int>();
-        List<int> cl = new List<int>();
+        List<int> RemovedRows = new List<int>();
+        List<int> NewRows = new List<int>();
+        List<int> ChangedRows = new List<int>();
 
         /// <summary>
-        /// Spans from the line comparison, read as DiffResultSpan in Merge_Shown.
+        /// Spans from the line comparison, read as DiffResultSpan in Merge_Load.
         /// </summary>
         ArrayList Diffs;
 
@@ -30,7 +30,7 @@ namespace ObjecTEXT
         /// Colours are read from settings once per window, so changing a setting later does not
         /// recolour an open window.
         /// </summary>
-        Brush newColor = new SolidBrush(ObjecTEXT.Properties.Settings.Default.NewTextColor);
+        Brush NewColor = new SolidBrush(ObjecTEXT.Properties.Settings.Default.NewTextColor);
         Brush RemovedColor = new SolidBrush(ObjecTEXT.Properties.Settings.Default.RemovedTextColor);
         Brush ChangedColor = new SolidBrush(ObjecTEXT.Properties.Settings.Default.ChangedTextColor);
         Brush Unchanged = SystemBrushes.Window;
@@ -45,7 +45,7 @@ namespace ObjecTEXT
         }
 
         /// <summary>
-        /// Must run before the form is shown, because Merge_Shown compares and realigns whatever
+        /// Must run before the form is shown, because Merge_Load compares and realigns whatever
         /// the panes hold at that point.
         /// </summary>
         public void AssignSources(string ObjectName, string[] OSource, string[] VSource, string OFileName, string VFileName)
@@ -61,7 +61,7 @@ namespace ObjecTEXT
             this.Text = ObjectName;
         }
 
-        private void Merge_Shown(object sender, EventArgs e)
+        private void Merge_Load(object sender, EventArgs e)
         {
             DDTTextDiff diff = new DDTTextDiff();
             // Each pane's lines are joined with "\n" so the comparison runs over whole texts. The
@@ -84,7 +84,7 @@ namespace ObjecTEXT
                             // earlier; e.g. 5 items and DestIndex 5 read item 4 + j.
                             vsi.Add((string)txtVSource.Items[(txtVSource.Items.Count > di.DestIndex ? di.DestIndex : di.DestIndex - 1) + j]);
                             // Records the aligned row, which has the same index in both lists.
-                            nl.Add(vsi.Count - 1);
+                            NewRows.Add(vsi.Count - 1);
                         }
                         break;
                     case DiffResultSpanStatus.DeleteSource:
@@ -92,7 +92,7 @@ namespace ObjecTEXT
                         {
                             vsi.Add("");
                             osi.Add((string)txtOSource.Items[(txtOSource.Items.Count > di.SourceIndex ? di.SourceIndex : di.SourceIndex - 1) + j]);
-                            dl.Add(osi.Count - 1);
+                            RemovedRows.Add(osi.Count - 1);
                         }
 
                         break;
@@ -108,7 +108,7 @@ namespace ObjecTEXT
                         {
                             vsi.Add((string)txtVSource.Items[(txtVSource.Items.Count > di.DestIndex ? di.DestIndex : di.DestIndex - 1) + j]);
                             osi.Add((string)txtOSource.Items[(txtOSource.Items.Count > di.SourceIndex ? di.SourceIndex : di.SourceIndex - 1) + j]);
-                            cl.Add(osi.Count - 1);
+                            ChangedRows.Add(osi.Count - 1);
                         }
                         break;
                 }
@@ -130,33 +130,33 @@ namespace ObjecTEXT
         private void txtOSource_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             e.DrawBackground();
-            Brush caretColor = Unchanged;
+            Brush rowColor = Unchanged;
 
             // Index is -1 when the list is empty; only the background is drawn.
             if (e.Index == -1) return;
             if ((e.State & DrawItemState.Selected) != DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(caretColor, e.Bounds);
+                e.Graphics.FillRectangle(rowColor, e.Bounds);
             }
             if (txtVSource.Items[e.Index].ToString() != txtOSource.Items[e.Index].ToString())
             {
                 if (txtOSource.Items[e.Index].ToString() == "")
-                    caretColor = newColor;
+                    rowColor = NewColor;
                 else if (txtVSource.Items[e.Index].ToString() == "")
-                    caretColor = RemovedColor;
+                    rowColor = RemovedColor;
                 else if (IgnoreLeadingSpaces)
                 {
                     string v = txtVSource.Items[e.Index].ToString().TrimStart(' ');
                     string o = txtOSource.Items[e.Index].ToString().TrimStart(' ');
                     if (v != o)
-                        caretColor = Brushes.Thistle;
+                        rowColor = Brushes.Thistle;
                 }
                 else
-                    caretColor = ChangedColor;
+                    rowColor = ChangedColor;
             }
             if ((e.State & DrawItemState.Selected) != DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(caretColor, e.Bounds);
+                e.Graphics.FillRectangle(rowColor, e.Bounds);
             }
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
@@ -172,7 +172,7 @@ namespace ObjecTEXT
             // ListBox raises no scroll event, so each repaint pushes the drawn pane's top row onto
             // the other pane.
             if (!SyncViews) return;
-            if ((ListBox)sender == txtOSource)
+            if (sender == txtOSource)
                 txtVSource.TopIndex = txtOSource.TopIndex;
             else
                 txtOSource.TopIndex = txtVSource.TopIndex;
@@ -208,7 +208,7 @@ namespace ObjecTEXT
         /// </summary>
         private void txtOSource_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button == System.Windows.Forms.MouseButtons.Left && e.Location.X > ((ListBox)sender).Width - 12 - SystemInformation.VerticalScrollBarWidth && nl.IndexOf(((ListBox)sender).SelectedIndex) > -1 | cl.IndexOf(((ListBox)sender).SelectedIndex) > -1 | dl.IndexOf(((ListBox)sender).SelectedIndex) > -1) { txtVSource.Items[txtOSource.SelectedIndex] = txtOSource.Items[txtOSource.SelectedIndex]; }
+            if (e.Button == System.Windows.Forms.MouseButtons.Left && e.Location.X > ((ListBox)sender).Width - 12 - SystemInformation.VerticalScrollBarWidth && NewRows.IndexOf(((ListBox)sender).SelectedIndex) > -1 | ChangedRows.IndexOf(((ListBox)sender).SelectedIndex) > -1 | RemovedRows.IndexOf(((ListBox)sender).SelectedIndex) > -1) { txtVSource.Items[txtOSource.SelectedIndex] = txtOSource.Items[txtOSource.SelectedIndex]; }
         }
 
         private void btnOK_Click(object sender, EventArgs e) { Close(); }
@@ -328,7 +328,7 @@ namespace ObjecTEXT
             txtVSource.Refresh();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tbtnMergeTool_Click(object sender, EventArgs e)
         {
             // Passes the aligned rows, so "" placeholder rows go to the tool as empty lines. The
             // first argument is the left pane's first row.
@@ -351,7 +351,7 @@ namespace ObjecTEXT
                 Clipboard.SetText(clip);
             }
         }
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mnuCopy_Click(object sender, EventArgs e)
         {
             // When the menu has no source control recorded, the focused pane supplies the
             // selection.
